@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public abstract class ActionBase : MonoBehaviour
+{
+    public abstract void Act();
+}
