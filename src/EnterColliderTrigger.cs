@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class EnterColliderTrigger : TriggerBase
 {
-	// forward OnTriggerenEnter to our Trigger()
+	// forward OnTriggerEnter to our Trigger()
 	void OnTriggerEnter(Collider other)
 	{
         Debug.Log("HIT");
