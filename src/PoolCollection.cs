@@ -11,7 +11,7 @@ public class PoolCollection
 {
     public GameObject Prefab;
     public int PrespawnCountAtStart;
-    private Queue<GameObject> database = new Queue<GameObject>();
+    private Queue<GameObject> pool = new Queue<GameObject>();
     public PoolCollection()
     {}
 
@@ -34,7 +34,7 @@ public class PoolCollection
 
     public void Enqueue(GameObject instance)
     {
-        database.Enqueue(instance);
+        pool.Enqueue(instance);
         // Returned copies stay active, so unparenting them and moving them to FarAway is what
         // hides them.
         instance.transform.parent = null;
@@ -50,21 +50,21 @@ public class PoolCollection
     }
     private void DebugLog()
     {
-        Debug.Log(Name + " - " + database.Count);
+        Debug.Log(Name + " - " + pool.Count);
     }
 
     public GameObject Dequeue()
     {
-        GameObject data;
-        if (database.Count > 0)
+        GameObject instance;
+        if (pool.Count > 0)
         {
-            data = database.Dequeue();
+            instance = pool.Dequeue();
         }
         else
         {
-            data = SpawnNewGameObject();
+            instance = SpawnNewGameObject();
         }
-        return data;
+        return instance;
     }
 
     private GameObject SpawnNewGameObject()
